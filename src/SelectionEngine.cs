@@ -75,6 +75,7 @@ namespace WallpaperUpdater
                 // the file are left as they were.
                 _config.SetParameter("MAIN", $"Url{i}", source.UrlPattern);
                 _config.SetParameter("MAIN", $"DisplayStyle{i}", source.DisplayStyle);
+                _config.SetParameter("MAIN", $"ImageMagick{i}", source.ImageMagick);
             }
 
             _config.Write();
