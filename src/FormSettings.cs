@@ -49,7 +49,12 @@ namespace WallpaperUpdater
 
         private void buttonReadIni_Click(object sender, EventArgs e)
         {
+            // Mono's grid moves its current cell through the emptied list and throws, or keeps rows
+            // it added for its new-row line, unless it is unbound while the list is refilled.
+            BindingContext[_engine.Sources].CancelCurrentEdit();
+            dataGridViewSources.DataSource = null;
             _engine.Read();
+            dataGridViewSources.DataSource = _engine.Sources;
         }
 
         private void buttonWrite_Click(object sender, EventArgs e)

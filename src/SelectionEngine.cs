@@ -65,17 +65,19 @@ namespace WallpaperUpdater
 
         internal void Write()
         {
-            // Incremented before use, so the first source is saved as Url1; Url0 is read but never
-            // written.
+            // Sources are saved from Url0, the first key that Read reads; the Url keys of rows no
+            // longer in the list are emptied, so Read skips them.
             int i = 0;
             foreach (ImageSource source in Sources)
             {
-                i++;
-                // Only as many keys as there are sources are set; higher numbered keys already in
-                // the file are left as they were.
                 _config.SetParameter("MAIN", $"Url{i}", source.UrlPattern);
                 _config.SetParameter("MAIN", $"DisplayStyle{i}", source.DisplayStyle);
                 _config.SetParameter("MAIN", $"ImageMagick{i}", source.ImageMagick);
+                i++;
+            }
+            for (; i < 10; i++)
+            {
+                _config.SetParameter("MAIN", $"Url{i}", string.Empty);
             }
 
             _config.Write();

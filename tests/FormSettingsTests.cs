@@ -26,6 +26,12 @@ namespace WallpaperUpdater.Tests
                     new[] { grid[1, 0].Value, grid[1, 1].Value, grid[2, 1].FormattedValue, grid[3, 1].Value });
                 Assert.True(grid.Columns["ColumnMagick"].Visible);
                 Assert.Equal("", Find<Label>(form, "labelStatus").Text);
+
+                File.WriteAllLines(SelectionEngineTests.IniPath, new[] { "[MAIN]", "Url0=reread", "Url1=second" });
+                Find<Button>(form, "buttonReadIni").PerformClick();
+                grid.CurrentCell = grid[1, 2];
+                Find<Button>(form, "buttonReadIni").PerformClick();
+                Assert.Equal(new object[] { "reread", "second", null }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value));
             }
         }
 

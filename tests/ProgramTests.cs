@@ -33,7 +33,7 @@ namespace WallpaperUpdater.Tests
             Assert.False(File.Exists(SelectionEngineTests.IniPath));
 
             Assert.Equal(message, Run("/show=FALSE /WRITE=true"));
-            Assert.Contains("ImageMagick1=-gamma 0.75", File.ReadAllLines(SelectionEngineTests.IniPath));
+            Assert.Contains("ImageMagick0=-gamma 0.75", File.ReadAllLines(SelectionEngineTests.IniPath));
         }
     }
 }

@@ -29,7 +29,7 @@ namespace WallpaperUpdater.Tests
         [Fact]
         public void WriteThenReadBringsBackTheEditedRows()
         {
-            SelectionEngine engine = EngineOn("[MAIN]", "Url1=a", "Url2=b", "DisplayStyle2=Fill", "Url5=kept", "[OTHER]", "Key=value");
+            SelectionEngine engine = EngineOn("[MAIN]", "Url0=a", "Url1=b", "DisplayStyle1=Fill", "Url5=kept", "[OTHER]", "Key=value");
             engine.Sources[0].DisplayStyle = Wallpaper.Style.Fit;
             engine.Sources[0].ImageMagick = "-flip";
             engine.Sources.RemoveAt(1);
@@ -38,8 +38,7 @@ namespace WallpaperUpdater.Tests
             engine.Write();
             engine.Read();
 
-            // Only Url1..Url3 are written, so the old Url5 stays as it was.
-            Assert.Equal(new[] { "a|Fit|-flip", "kept|Stretch|", "c|Tile|", "kept|Stretch|" }, Rows(engine));
+            Assert.Equal(new[] { "a|Fit|-flip", "kept|Stretch|", "c|Tile|" }, Rows(engine));
             Assert.Contains("Key=value", File.ReadAllLines(IniPath));
         }
 
