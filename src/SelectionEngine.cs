@@ -12,14 +12,12 @@ namespace WallpaperUpdater
 
         internal SelectionEngine(String[] args)
         {
-            bool show = ArgumentParser.GetNamedCommandArg<bool>("Show", defaultValue: true);
             bool write = ArgumentParser.GetNamedCommandArg<bool>("Write");
 
             _config = new IniFile();
             _keywords = new TemplateKeywords();
 
             Read();
-            string sample = _config.GetParameter<string>("MAIN", "Source1", string.Empty);
 
             if (write)
             {
